@@ -1,0 +1,48 @@
+using System.Collections.Generic;
+using RimWorld;
+using Verse;
+namespace GhostArmy{
+    public partial class Gost : Pawn
+    {
+        public override void PreApplyDamage(DamageInfo dinfo, out bool absorbed)
+        {
+            base.PreApplyDamage(dinfo, out absorbed);
+            // Only hits that carry weapon gear and are instigated by a building are absorbed;
+            // unarmed or instigator-less hits pass.
+            if(dinfo.WeaponGear != null && dinfo.Instigator != null && dinfo.Instigator is Building){
+                absorbed = true;
+            }
+            // Once absorbed, health's own absorption step is skipped.
+            if(absorbed){
+                return;
+            }
+            this.health.PreApplyDamage(dinfo, out absorbed);
+        }
+        private float GetMeleeDamage(Pawn pawn, bool applyPostProcess = true){
+            if(pawn == null){
+                return 0.0f;
+            }
+            List<VerbEntry> updatedAvailableVerbsList = pawn.meleeVerbs.GetUpdatedAvailableVerbsList();
+            if(updatedAvailableVerbsList.Count == 0){
+                return 0.0f;
+            }
+            float num = 0.0f;
+            for(int i = 0; i < updatedAvailableVerbsList.Count; i++){
+                num += updatedAvailableVerbsList[i].SelectionWeight;
+            }
+            float num2 = 0.0f;
+            for(int j = 0; j < updatedAvailableVerbsList.Count; j++){
+                Thing ownerEquipment = updatedAvailableVerbsList[j].verb.ownerEquipment;
+                // Weighted average by selection weight: weights 1 and 3 with damages 10 and 20
+                // give 17.5.
+                num2 += updatedAvailableVerbsList[j].SelectionWeight / num * updatedAvailableVerbsList[j].verb.verbProps.AdjustedMeleeDamageAmount(updatedAvailableVerbsList[j].verb, pawn, ownerEquipment);
+            }
+            return num2;
+
+        }
+        public Gost(){
+            Blockamounta = 100.0f;
+            Blockamountb = 22.0f;
+        }
+    }
+}
