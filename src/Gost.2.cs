@@ -2,7 +2,7 @@ using Verse;
 
 namespace GhostArmy
 {
-    public class Gost : Pawn
+    public partial class Gost : Pawn
     {
         public override void PreApplyDamage(DamageInfo dinfo, out bool absorbed)
         {
@@ -19,6 +19,11 @@ namespace GhostArmy
             {
                 dinfo.SetAmount(25);
             }
+            // Once absorbed, health's own absorption step is skipped.
+            if(absorbed){
+                return;
+            }
+            this.health.PreApplyDamage(dinfo, out absorbed);
         }
     }
 }

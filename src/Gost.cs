@@ -4,20 +4,8 @@ using Verse;
 namespace GhostArmy{
     public partial class Gost : Pawn
     {
-        public override void PreApplyDamage(DamageInfo dinfo, out bool absorbed)
-        {
-            base.PreApplyDamage(dinfo, out absorbed);
-            // Only hits that carry weapon gear and are instigated by a building are absorbed;
-            // unarmed or instigator-less hits pass.
-            if(dinfo.WeaponGear != null && dinfo.Instigator != null && dinfo.Instigator is Building){
-                absorbed = true;
-            }
-            // Once absorbed, health's own absorption step is skipped.
-            if(absorbed){
-                return;
-            }
-            this.health.PreApplyDamage(dinfo, out absorbed);
-        }
+        public float Blockamounta;
+        public float Blockamountb;
         private float GetMeleeDamage(Pawn pawn, bool applyPostProcess = true){
             if(pawn == null){
                 return 0.0f;
