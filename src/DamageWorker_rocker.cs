@@ -11,8 +11,7 @@ namespace GhostArmy{
             }
             Pawn pawn = thing as Pawn;
             if (pawn != null){
-                DamageWorker_AddInjury damageWorker_AddInjury = new DamageWorker_AddInjury();
-                return damageWorker_AddInjury.Apply(dinfo, thing);
+                return new DamageWorker_AddInjury().Apply(dinfo, thing);
             }
             return base.Apply(dinfo, thing);
         }
