@@ -14,18 +14,18 @@ namespace GhostArmy{
             if(updatedAvailableVerbsList.Count == 0){
                 return 0.0f;
             }
-            float num = 0.0f;
+            float totalWeight = 0.0f;
             for(int i = 0; i < updatedAvailableVerbsList.Count; i++){
-                num += updatedAvailableVerbsList[i].SelectionWeight;
+                totalWeight += updatedAvailableVerbsList[i].SelectionWeight;
             }
-            float num2 = 0.0f;
+            float meleeDamage = 0.0f;
             for(int j = 0; j < updatedAvailableVerbsList.Count; j++){
                 Thing ownerEquipment = updatedAvailableVerbsList[j].verb.ownerEquipment;
                 // Weighted average by selection weight: weights 1 and 3 with damages 10 and 20
                 // give 17.5.
-                num2 += updatedAvailableVerbsList[j].SelectionWeight / num * updatedAvailableVerbsList[j].verb.verbProps.AdjustedMeleeDamageAmount(updatedAvailableVerbsList[j].verb, pawn, ownerEquipment);
+                meleeDamage += updatedAvailableVerbsList[j].SelectionWeight / totalWeight * updatedAvailableVerbsList[j].verb.verbProps.AdjustedMeleeDamageAmount(updatedAvailableVerbsList[j].verb, pawn, ownerEquipment);
             }
-            return num2;
+            return meleeDamage;
 
         }
         public Gost(){
